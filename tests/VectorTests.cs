@@ -9,15 +9,15 @@ public class VectorTests
         Vector v = new Vector(1, 2, 3);
         Vector c = v.getClone();
         v.add(new Vector(1, 1, 1));
-        v.add(1, 0, 0);
-        v.subtract(new Vector(0, 1, 0));
-        v.subtract(0, 0, 1);
+        v.add(1, 2, 3);
+        v.subtract(new Vector(1, 2, 1));
+        v.subtract(1, 1, 2);
         v.multiply(2);
-        Assert.Equal("(6, 4, 6)", v.ToString());
+        Assert.Equal("(2, 4, 8)", v.ToString());
         Assert.Equal("(1, 2, 3)", c.ToString());
         c.copy(v);
         v.forceVector(7, 8, 9);
-        Assert.Equal("(6, 4, 6)", c.ToString());
+        Assert.Equal("(2, 4, 8)", c.ToString());
         Assert.Equal("(7, 8, 9)", v.ToString());
     }
 
