@@ -113,10 +113,5 @@ public class Vector
         z = newZ;
     }
 
-    public override string ToString()
-    {
-        string val = "";
-        val += $"({x}, {y}, {z})";
-        return val;
-    }
+    public override string ToString() => $"({x}, {y}, {z})";
 }
